@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ArtOfTest.WebAii.Controls.HtmlControls;
 using ArtOfTest.WebAii.Core;
 using ArtOfTest.WebAii.Design.Execution;
@@ -61,6 +62,19 @@ namespace PeldeVo.Tests
 			edit.Submit.Click();
 			Browser.NavigateTo(_pages.DetailsEvledexUniversity.Url);
 			Assert.Equal("$400.00", _pages.DetailsEvledexUniversity.x40000DdTag.TextContent);
+		}
+
+		[Fact]
+		public void CodedStepTypesStartDateFromNumbers()
+		{
+			Browser.NavigateTo(_pages.EditEvledexUniversity.Url);
+			_pages.EditEvledexUniversity.StartDateText.Click();
+			var test = new Update_Department
+			{
+				Data = new Dictionary<string, object> { ["DeptStartYear"] = 2014, ["DeptStartMonth"] = 5, ["DeptStartDay"] = 12 }
+			};
+			test.Update_Department_CodedStep();
+			Assert.Equal("2014-05-12", _pages.EditEvledexUniversity.StartDateText.Text);
 		}
 	}
 }
