@@ -35,8 +35,12 @@ public static class Site
 			+ string.Concat(Departments.Select(pair => $"<tr><td>{Encode(pair.Value.Name)}</td><td>{Money(pair.Value.Budget)}</td><td>{pair.Value.StartDate:yyyy-MM-dd}</td><td>{Encode(Instructors[pair.Value.InstructorID])}</td>"
 				+ $"<td><a href=\"/Department/Edit/{pair.Key}\">Edit</a> <a id=\"DetailsLink{pair.Key}\" href=\"/Department/Details/{pair.Key}\">Details</a></td></tr>"))
 			+ "</table>"));
-		app.MapGet("/Department/Edit/{id:int}", (int id) => Edit(id, Departments[id].Name, Departments[id].Budget.ToString(CultureInfo.InvariantCulture),
-			$"{Departments[id].StartDate:yyyy-MM-dd}", Departments[id].InstructorID, ""));
+		app.MapGet("/Department/Edit/{id:int}", (int id) =>
+		{
+			var department = Departments[id];
+			return Edit(id, department.Name, department.Budget.ToString(CultureInfo.InvariantCulture),
+				$"{department.StartDate:yyyy-MM-dd}", department.InstructorID, "");
+		});
 		app.MapPost("/Department/Edit/{id:int}", async (int id, HttpRequest request) =>
 		{
 			var form = await request.ReadFormAsync();
@@ -46,9 +50,13 @@ public static class Site
 			Departments[id] = new Department { Name = form["Name"], Budget = budget, StartDate = DateTime.Parse(form["StartDate"], CultureInfo.InvariantCulture), InstructorID = instructorID };
 			return Results.Redirect("/Department");
 		});
-		app.MapGet("/Department/Details/{id:int}", (int id) => Page("Details", $"<h2>Details</h2><dl><dt>Name</dt><dd>{Encode(Departments[id].Name)}</dd>"
-			+ $"<dt>Start Date</dt><dd>{Departments[id].StartDate:yyyy-MM-dd}</dd><dt>Administrator</dt><dd>{Encode(Instructors[Departments[id].InstructorID])}</dd></dl>"
-			+ $"<div id=\"Budget\"><dl><dt>Budget</dt><dd>{Money(Departments[id].Budget)}</dd></dl></div>"));
+		app.MapGet("/Department/Details/{id:int}", (int id) =>
+		{
+			var department = Departments[id];
+			return Page("Details", $"<h2>Details</h2><dl><dt>Name</dt><dd>{Encode(department.Name)}</dd>"
+				+ $"<dt>Start Date</dt><dd>{department.StartDate:yyyy-MM-dd}</dd><dt>Administrator</dt><dd>{Encode(Instructors[department.InstructorID])}</dd></dl>"
+				+ $"<div id=\"Budget\"><dl><dt>Budget</dt><dd>{Money(department.Budget)}</dd></dl></div>");
+		});
 		app.Start();
 		return app;
 	}
